@@ -1,0 +1,67 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class GUI_Texture_Button_Down : MonoBehaviour
+{
+    public float native_width;
+
+    public float native_height;
+
+    public float xPositionPortrait;
+
+    public float yPositionPortrait;
+
+    public float xSizePortrait;
+
+    public float ySizePortrait;
+
+    public float xPositionLandScape;
+
+    public float yPositionLandScape;
+
+    public float xSizeLandScape;
+
+    public float ySizeLandScape;
+
+    public GUISkin guiSkin;
+
+    public GUIStyle style_1;
+
+    public int depth;
+
+    public GUI_Texture_Button_Down()
+    {
+        native_width = 1920;
+        native_height = 1080;
+        xPositionPortrait = 1f;
+        yPositionPortrait = 1f;
+        xSizePortrait = 1f;
+        ySizePortrait = 1f;
+        xPositionLandScape = 1f;
+        yPositionLandScape = 1f;
+        xSizeLandScape = 1f;
+        ySizeLandScape = 1f;
+        depth = 1;
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        float scaleX;
+        float scaleY;
+        scaleX = (float)Screen.width / native_width;
+        scaleY = (float)Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scaleX, scaleY, 1));
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)
+        {
+            if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
+                SendMessage("ButtonDown", SendMessageOptions.DontRequireReceiver);
+        }
+        else
+        {
+            if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
+                SendMessage("ButtonDown", SendMessageOptions.DontRequireReceiver);
+        }
+    }
+}

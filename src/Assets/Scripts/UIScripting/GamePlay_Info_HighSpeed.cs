@@ -1,0 +1,97 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class GamePlay_Info_HighSpeed : MonoBehaviour
+{
+    public float native_width;
+
+    public float native_height;
+
+    public float xPositionPortrait;
+
+    public float yPositionPortrait;
+
+    public float xSizePortrait;
+
+    public float ySizePortrait;
+
+    public float xPositionLandScape;
+
+    public float yPositionLandScape;
+
+    public float xSizeLandScape;
+
+    public float ySizeLandScape;
+
+    public GUISkin guiSkin;
+
+    public GUIStyle style_1;
+
+    public int depth;
+
+    public string text;
+
+    public float start_x;
+
+    public float disabled_x;
+
+    public GamePlay_Info_HighSpeed()
+    {
+        native_width = 1920;
+        native_height = 1080;
+        xPositionPortrait = 1f;
+        yPositionPortrait = 1f;
+        xSizePortrait = 1f;
+        ySizePortrait = 1f;
+        xPositionLandScape = 1f;
+        yPositionLandScape = 1f;
+        xSizeLandScape = 1f;
+        ySizeLandScape = 1f;
+        depth = 1;
+        disabled_x = 3000;
+    }
+
+    public virtual void Start()
+    {
+        start_x = xPositionPortrait;
+        disabled_x = 1600;
+        xPositionPortrait = disabled_x;
+    }
+
+    public virtual void Update()
+    {
+        if (Player.speed <= 20) {
+            if (xPositionPortrait < disabled_x)
+                xPositionPortrait += 3000 * Time.deltaTime;
+        } else {
+            if (xPositionPortrait <= start_x)
+                xPositionPortrait = start_x;
+            else
+                xPositionPortrait -= 3000 * Time.deltaTime;
+        }
+        if (!Player.crashed && Player.speed > 20)
+            Controller.highSpeed += Player.speed * Time.deltaTime;
+        text = Controller.highSpeed.ToString("F0");
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        float scaleX;
+        float scaleY;
+        scaleX = (float)Screen.width / native_width;
+        scaleY = (float)Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scaleX, scaleY, 1));
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)
+        {
+            if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+        }
+        else
+        {
+            if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class ScoreTable_Info_Distance : MonoBehaviour
+{
+    public float native_width;
+
+    public float native_height;
+
+    public float xPositionPortrait;
+
+    public float yPositionPortrait;
+
+    public float xSizePortrait;
+
+    public float ySizePortrait;
+
+    public float xPositionLandScape;
+
+    public float yPositionLandScape;
+
+    public float xSizeLandScape;
+
+    public float ySizeLandScape;
+
+    public GUISkin guiSkin;
+
+    public GUIStyle style_1;
+
+    public int depth;
+
+    public string text;
+
+    public float textCount;
+
+    public ScoreTable_Info_Distance()
+    {
+        native_width = 1920;
+        native_height = 1080;
+        xPositionPortrait = 1f;
+        yPositionPortrait = 1f;
+        xSizePortrait = 1f;
+        ySizePortrait = 1f;
+        xPositionLandScape = 1f;
+        yPositionLandScape = 1f;
+        xSizeLandScape = 1f;
+        ySizeLandScape = 1f;
+        depth = 1;
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        float scaleX;
+        float scaleY;
+        scaleX = (float)Screen.width / native_width;
+        scaleY = (float)Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scaleX, scaleY, 1));
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)
+            GUI.Box(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1);
+        else
+            GUI.Box(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1);
+    }
+
+    public virtual void Update()
+    {
+        if (textCount < Controller.distance - 1000)
+            textCount = Controller.distance - 800;
+        if (textCount < Controller.distance)
+            textCount += 300 * Time.deltaTime;
+        text = textCount.ToString("F0");
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Controller_Distance : MonoBehaviour
+{
+    public void Start()
+    {
+    }
+
+    public void Update()
+    {
+        bool a = true;
+        if (Controller.canPlay == a && Player.crashed == false)
+        {
+            Controller.distance += Controller.Player_speed * Time.deltaTime;
+        }
+        GetComponent<GUIText>().text = Controller.distance.ToString("F0") + "m";
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Controller_HighSpeed_Holder : MonoBehaviour
+{
+    public void Start()
+    {
+    }
+
+    public void Update()
+    {
+        if (Controller.Player_speed > 40)
+        {
+            if (transform.position.x < 0.5f)
+            {
+                var x = transform.position.x + 4 * Time.deltaTime;
+                var v = transform.position;
+                v.x = x;
+                transform.position = v;
+            }
+            if (transform.position.x > 0.5f)
+            {
+                var x = 0.5f;
+                var v = transform.position;
+                v.x = x;
+                transform.position = v;
+            }
+        }
+        else
+        {
+            if (transform.position.x > -0.4f)
+            {
+                var x = transform.position.x - 4 * Time.deltaTime;
+                var v = transform.position;
+                v.x = x;
+                transform.position = v;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class FollowPlayer : MonoBehaviour
+{
+    public GameObject Player;
+    public float distanceFromPlayer = 10f;
+
+    public void Start()
+    {
+        this.Player = GameObject.Find("Player");
+    }
+
+    public void Update()
+    {
+        var z = this.Player.transform.position.z + distanceFromPlayer;
+        var v = transform.position;
+        v.z = z;
+        transform.position = v;
+    }
+}

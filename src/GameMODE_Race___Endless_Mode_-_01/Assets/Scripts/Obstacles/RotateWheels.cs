@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class RotateWheels : MonoBehaviour
+{
+	public RotateWheels()
+	{
+	}
+	
+	public void Update()
+	{
+		bool _true=true;
+		if ((Controller.canPlay == _true))
+		{
+			Vector3 angles=transform.eulerAngles;
+			angles.x=(int)(Random.Range(299, 314));
+			transform.eulerAngles=angles;
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SkidEmitter : MonoBehaviour
+{
+	public GameObject skidMark;
+	
+	public SkidEmitter()
+	{
+	}
+	
+	public void SkidMark()
+	{
+		GameObject skidPrefab = (GameObject)Instantiate(skidMark);
+		skidPrefab.transform.position=transform.position;
+		skidPrefab.transform.parent=transform;
+	}
+}
