@@ -13,7 +13,7 @@ public class Controller_Distance : MonoBehaviour
         bool a = true;
         if (Controller.canPlay == a && Player.crashed == false)
         {
-            Controller.distance += Controller.Player_speed * Time.deltaTime;
+            Controller.distance += Player.speed * Time.deltaTime;
         }
         GetComponent<GUIText>().text = Controller.distance.ToString("F0") + "m";
     }

@@ -10,9 +10,9 @@ public class Controller_HighSpeed : MonoBehaviour
 
     public void Update()
     {
-        if (Player.crashed == false && Controller.Player_speed > 40)
+        if (Player.crashed == false && Player.speed > 40)
         {
-            Controller.highSpeed += Controller.Player_speed * Time.deltaTime;
+            Controller.highSpeed += Player.speed * Time.deltaTime;
         }
     }
 }

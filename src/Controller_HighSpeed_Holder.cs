@@ -10,7 +10,7 @@ public class Controller_HighSpeed_Holder : MonoBehaviour
 
     public void Update()
     {
-        if (Controller.Player_speed > 40)
+        if (Player.speed > 40)
         {
             if (transform.position.x < 0.5f)
             {

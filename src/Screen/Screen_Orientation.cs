@@ -1,9 +1,9 @@
 using UnityEngine;
 
 [System.Serializable]
-public class ScreenOrientation : MonoBehaviour
+public class Screen_Orientation : MonoBehaviour
 {
-public ScreenOrientation () {
+public Screen_Orientation () {
 }
 
 public virtual  void  Start (){
