@@ -7,7 +7,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts with a new engine and the game's statics as they were before any test ran.
+// Each test starts with a new engine, the example's scenes (as the game joins them) and the game's statics
+// as they were before any test ran.
 public abstract class GameTest : IDisposable
 {
     static readonly (FieldInfo field, object value)[] statics = typeof(Controller).Assembly.GetTypes()
@@ -22,6 +23,7 @@ public abstract class GameTest : IDisposable
         foreach (var (field, value) in statics) field.SetValue(null, value);
         Engine.Reset();
         Engine.log = log.Add;
+        Scenes.Register();
         UnityEngine.Random.InitState(7);
     }
 
