@@ -16,7 +16,7 @@ public Selection_Button_Left () {
 }
 
 public virtual void Button (){
-if (!Controller.showingQuestion && Selection_Player_Holder.player > 1) {
+if (!Controller.question && Selection_Player_Holder.player > 1) {
 GetComponent<AudioSource>().Play ();
 Selection_Player_Holder.player--;
 if (Selection_Player_Holder.player == 1) Instantiate (Player_01);

@@ -149,16 +149,24 @@ namespace UnityEngine
             return new Vector3(r.x + r.width / 2, r.y + r.height / 2, 0);
         }
 
+        // Puts the mouse down on the object for the coming frames.
+        public static void Press(string name)
+        {
+            Input.mousePosition = Centre(name);
+            Input.mouse = true;
+        }
+
+        public static void Release() => Input.mouse = false;
+
         public static void Tap(string name) => Hold(name, 0);
 
         // Presses the mouse on the object, keeps it down for that long, and releases it.
         public static void Hold(string name, float seconds)
         {
-            Input.mousePosition = Centre(name);
-            Input.mouse = true;
+            Press(name);
             Frame();
             Run(seconds);
-            Input.mouse = false;
+            Release();
             Frame();
         }
 

@@ -28,4 +28,12 @@ public abstract class GameTest : IDisposable
     }
 
     public void Dispose() => Assert.DoesNotContain(log, line => line.StartsWith("error"));
+
+    protected static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
+
+    protected static int Count(string name) => Engine.scene.Count(o => o.name == name);
+
+    protected static bool Drawn(string name) => Engine.gui.Any(d => d.name == name);
+
+    protected static string Text(string name) => Engine.gui.First(d => d.name == name).text;
 }

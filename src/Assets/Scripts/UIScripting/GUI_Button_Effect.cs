@@ -48,7 +48,7 @@ public class GUI_Button_Effect : MonoBehaviour
             GetComponent<GUITexture>().pixelInset = inset;
         }
         Vector3 scale;
-        if (isButton && Input.GetMouseButton(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) && !Controller.showingQuestion)
+        if (isButton && Input.GetMouseButton(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) && !Controller.question)
         {
             scale = transform.localScale;
             scale.x = 0.06f;
