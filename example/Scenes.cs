@@ -35,7 +35,9 @@ public static class Scenes
         Gui<Selection_Button_Right_GUI>(Obj("Right", sound: true), 1620, 450, 300, 180).objectQTY = 3;
         Gui<Selection_Info_Price>(Obj("Price"), 1020, 20, 800, 100);
         Gui<Selection_Info_TotalAmount>(Obj("Money"), 100, 20, 800, 100);
-        Gui<Selection_Button_BuyNow>(Obj("BuyNow", sound: true), 660, 700, 600, 120).video = Prefab<Reward>("Video");
+        var buy = Gui<Selection_Button_BuyNow>(Obj("BuyNow", sound: true), 660, 700, 600, 120);
+        buy.video = Prefab<Reward>("Video");
+        buy.buy = new AudioClip { name = "Buy" };
         Gui<Selection_Button_Next_GUI>(Obj("Next", sound: true), 1220, 900, 600, 140);
         Button<Selection_Button_Play>(Obj("Play"), 100, 900, 600, 140);
         var question = Obj("Question_Rate");

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -18,5 +19,42 @@ public class BootTests : GameTest
         Assert.True(controller);
         Assert.True(music.isPlaying);
         Assert.Equal(500, Controller.totalAmount);
+    }
+
+    [Fact]
+    public void Music_set_off_stays_off()
+    {
+        PlayerPrefs.SetInt("music", 1);
+        var music = Add<AudioSource>("Controller");
+        music.Play();
+        music.gameObject.AddComponent<Controller>();
+        Engine.Frame();
+        Assert.False(music.isPlaying);
+        Assert.Equal(1, PlayerPrefs.GetInt("music"));
+    }
+
+    [Fact]
+    public void Boot_scene_loads_the_ads_and_signs_in()
+    {
+        Engine.Load("Controller");
+        Engine.Frame();
+        Assert.Equal(new[] { "level: Controller", "ads: load (Ads_Initialize)", "games: login" }, log);
+        Assert.Equal(1, Count("Crosspromotion(Clone)"));
+    }
+
+    [Fact]
+    public void Admob_Show_shows_an_ad_four_times_then_the_cross_promotion()
+    {
+        Add<AdMob>("Ads_Initialize");
+        var show = Add<Admob_Show>("Admob_Show");
+        show.crosspromotion = Engine.Prefab(new GameObject("Promotion"));
+        Engine.Prefab(show.gameObject);
+        for (var n = 0; n < 10; n++)
+        {
+            Object.Instantiate(show.gameObject);
+            Engine.Frame();
+        }
+        Assert.Equal(8, log.Count(line => line == "ads: show (Ads_Initialize)"));
+        Assert.Equal(2, Count("Promotion(Clone)"));
     }
 }
