@@ -34,14 +34,13 @@ namespace UnityEngine
         internal static List<Drawn> drawn = new List<Drawn>();
         internal static string drawing;
         static double now;
+        static int frameCount;
 
         // Builders of the scenes that Application.LoadLevel loads, by name.
         public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 
         // Where print, levels loaded, addresses opened and script errors go.
         public static Action<string> log = line => { };
-
-        public static int frameCount { get; private set; }
 
         // Game time, scaled by Time.timeScale.
         public static double time => now;
