@@ -222,14 +222,17 @@ public class RaceTests : GameTest
     }
 
     [Fact]
-    public void Challengers_push_the_rider_aside_and_keep_out_of_the_modes_not_theirs()
+    public void Challengers_push_the_rider_aside_ride_at_the_emitters_speed_and_keep_out_of_the_modes_not_theirs()
     {
         var player = Place(Add<Collider>("Player").gameObject, 0.5f, 0);
         player.tag = "Player";
         GamePlay.gamemode = 5;
-        Place(Add<Challenger_Endless>("Endless").gameObject, 0.9f, 0).AddComponent<Collider>();
+        Challenger_Emitter.challenger_speed = 32;
+        var endless = Place(Add<Challenger_Endless>("Endless").gameObject, 0.9f, 0);
+        endless.AddComponent<Collider>();
         Engine.Frame();
         Assert.Equal(0.5f - 2 * Engine.frameTime, player.transform.position.x, 4);
+        Assert.Equal(32 * Engine.frameTime, endless.transform.position.z, 4);
         GamePlay.gamemode = 4;
         var challenger = Add<Challenger>("Race");
         Engine.Frame();

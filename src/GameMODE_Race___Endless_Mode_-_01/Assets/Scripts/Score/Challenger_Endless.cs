@@ -33,7 +33,7 @@ public class Challenger_Endless : MonoBehaviour
 		transform.name="Challenger";
 		player=(GameObject)GameObject.Find("Player");
 		challengerEmitter=(GameObject)GameObject.Find("Challenger_Emitter");
-		speed=Challenger_Emitter.challenger_speed;
+		accelerateSpeed=Challenger_Emitter.challenger_speed;
 	}
 	
 	public void Update()
