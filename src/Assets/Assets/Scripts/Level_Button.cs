@@ -33,6 +33,7 @@ public class Level_Button : MonoBehaviour
 		if (Input.GetMouseButtonUp(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition) && !locked)
 		{
 			StartCoroutine(Button());
+			enabled = false;
 		}
 	}
 	

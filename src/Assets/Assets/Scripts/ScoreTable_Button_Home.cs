@@ -24,6 +24,7 @@ public class ScoreTable_Button_Home : MonoBehaviour
 	{
 		Controller.canPlay = false;
 		Instantiate(Loading);
+		enabled = false;
 	}
 	
 	public virtual void  Main (){}
