@@ -10,8 +10,7 @@ public class Controller_Distance : MonoBehaviour
 
     public void Update()
     {
-        bool a = true;
-        if (Controller.canPlay == a && Player.crashed == false)
+        if (Controller.canPlay && Player.crashed == false)
         {
             Controller.distance += Player.speed * Time.deltaTime;
         }

@@ -10,8 +10,7 @@ public class Controller_Score_New : MonoBehaviour
 
     public void Update()
     {
-        bool a = true;
-        if (Controller.canPlay == a && Player.crashed == false)
+        if (Controller.canPlay && Player.crashed == false)
         {
             GetComponent<GUIText>().text = Controller.score.ToString();
         }

@@ -18,8 +18,7 @@ distance = 10.0f;
 }
 
 public virtual  void  LateUpdate (){
-bool tru = true;
-if (Player.accelerating == tru && !(distance >= 2.0f)) distance += 1 * Time.deltaTime;
+if (Player.accelerating && !(distance >= 2.0f)) distance += 1 * Time.deltaTime;
 if (!Player.accelerating && !(distance <= 1.54f)) distance -= 0.4f * Time.deltaTime;
 if (!target) return;
 float wantedRotationAngle = target.eulerAngles.y;

@@ -7,8 +7,7 @@ public Button_Accelerate () {
 }
 
 public virtual  void  Update (){
-bool tru = true;
-if (Controller.canPlay == tru && !Player.crashed) {
+if (Controller.canPlay && !Player.crashed) {
 if (Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest (Input.mousePosition)) Player.accelerating = true; else Player.accelerating = false;
 if (Input.GetMouseButtonDown (0) && GetComponent<GUITexture>().HitTest (Input.mousePosition) && !(Player.speed >= 30)) GetComponent<AudioSource>().Play ();
 }

@@ -7,8 +7,7 @@ public Button_Brake () {
 }
 
 public virtual  void  Update (){
-bool tru = true;
-if (Controller.canPlay == tru) if (Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest (Input.mousePosition)) Player.braking = true; else Player.braking = false;
+if (Controller.canPlay) if (Input.GetMouseButton (0) && GetComponent<GUITexture>().HitTest (Input.mousePosition)) Player.braking = true; else Player.braking = false;
 }
 
 public virtual  void  Main (){

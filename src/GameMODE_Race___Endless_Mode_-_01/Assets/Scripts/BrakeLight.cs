@@ -9,10 +9,9 @@ public class BrakeLight : MonoBehaviour
 	
 	public void Update()
 	{
-		bool _true=true;
-		if ((Controller.canPlay == _true))
+		if (Controller.canPlay)
 		{
-			if ((Player.braking == _true))
+			if (Player.braking)
 			{
 				((Renderer)GetComponent(typeof(Renderer))).enabled=true;
 			}

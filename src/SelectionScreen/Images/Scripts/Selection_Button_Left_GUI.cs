@@ -27,14 +27,13 @@ public class Selection_Button_Left_GUI : MonoBehaviour {
     }
 
 	public void OnGUI () {
-		bool active = true;
 		GUI.depth = depth;
 		GUI.skin= guiSkin;
 		float heightRatio = Screen.width / native_width;
 		float widthRatio = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3(heightRatio,widthRatio,1));
 		
-		if(buttonActive == active){
+		if(buttonActive){
 		
 		// if landscape
 		if(Screen.width == 800 ||

@@ -26,7 +26,6 @@ public class Selection_Button_Next_GUI : MonoBehaviour {
     }
 
 	public void OnGUI () {
-		bool active = true;
 		GUI.depth = depth;
 		GUI.skin= guiSkin;
 		float heightRatio = Screen.width / native_width;
@@ -39,12 +38,12 @@ public class Selection_Button_Next_GUI : MonoBehaviour {
 		   Screen.orientation == ScreenOrientation.LandscapeLeft ||
 		   Screen.orientation == ScreenOrientation.LandscapeLeft){
 			
-			if (buttonActive == active && GUI.Button (new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1)){ 
+			if (buttonActive && GUI.Button (new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1)){ 
 					StartCoroutine(Button());}	
 		} 
 		// if portrait
 		else{
-			if (buttonActive == active && GUI.Button (new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1)){
+			if (buttonActive && GUI.Button (new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1)){
 					StartCoroutine(Button());}
 			}
 		

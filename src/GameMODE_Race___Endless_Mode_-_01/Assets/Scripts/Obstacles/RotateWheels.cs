@@ -9,8 +9,7 @@ public class RotateWheels : MonoBehaviour
 	
 	public void Update()
 	{
-		bool _true=true;
-		if ((Controller.canPlay == _true))
+		if (Controller.canPlay)
 		{
 			Vector3 angles=transform.eulerAngles;
 			angles.x=(int)(Random.Range(299, 314));
