@@ -38,7 +38,7 @@ public class Object_Creator : MonoBehaviour
         while (true)
         {
             yield return new WaitForSeconds(UnityEngine.Random.Range(intervalA, intervalB));
-            GameObject clone = (GameObject)Instantiate(@object[UnityEngine.Random.Range(0, objectQTY)]);
+            GameObject clone = Instantiate(@object[UnityEngine.Random.Range(0, objectQTY)]);
             var x = transform.position.x;
             var v = clone.transform.position;
             v.x = x;

@@ -71,7 +71,7 @@ public class Selection_Player_Holder : MonoBehaviour
     {
         UnityEngine.Object.Destroy(GameObject.Find("Player_Object"));
         yield return new WaitForSeconds(0.1f);
-        GameObject obj2 = (GameObject) UnityEngine.Object.Instantiate(this.player_object[player]);
+        GameObject obj2 = UnityEngine.Object.Instantiate(this.player_object[player]);
         obj2.transform.parent = base.transform.transform;
         obj2.transform.name = "Player_Object";
         obj2.GetComponent<Animation>().Play("Player_Selection");

@@ -50,8 +50,8 @@ public class GUI_Texture_Button_Down : MonoBehaviour
         GUI.skin = guiSkin;
         float scaleX;
         float scaleY;
-        scaleX = (float)Screen.width / native_width;
-        scaleY = (float)Screen.height / native_height;
+        scaleX = Screen.width / native_width;
+        scaleY = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scaleX, scaleY, 1));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)
         {

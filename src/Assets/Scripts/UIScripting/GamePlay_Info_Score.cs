@@ -54,8 +54,8 @@ public class GamePlay_Info_Score : MonoBehaviour
         GUI.skin = guiSkin;
         float scaleX;
         float scaleY;
-        scaleX = (float)Screen.width / native_width;
-        scaleY = (float)Screen.height / native_height;
+        scaleX = Screen.width / native_width;
+        scaleY = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scaleX, scaleY, 1));
         if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
             SendMessage("Button", SendMessageOptions.DontRequireReceiver);

@@ -13,16 +13,16 @@ public class BrakeLight : MonoBehaviour
 		{
 			if (Player.braking)
 			{
-				((Renderer)GetComponent(typeof(Renderer))).enabled=true;
+				GetComponent<Renderer>().enabled=true;
 			}
 			else
 			{
-				((Renderer)GetComponent(typeof(Renderer))).enabled=false;
+				GetComponent<Renderer>().enabled=false;
 			}
 		}
 		else
 		{
-			((Renderer)GetComponent(typeof(Renderer))).enabled=true;
+			GetComponent<Renderer>().enabled=true;
 		}
 	}
 }

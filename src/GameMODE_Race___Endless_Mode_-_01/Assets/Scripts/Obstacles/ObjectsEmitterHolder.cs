@@ -22,7 +22,7 @@ public class ObjectsEmitterHolder : MonoBehaviour
 	
 	public void Start()
 	{
-		player=(GameObject)GameObject.Find("Player");
+		player=GameObject.Find("Player");
 		StartCoroutine(( Restart()));
 	}
 	
@@ -35,7 +35,7 @@ public class ObjectsEmitterHolder : MonoBehaviour
 	
 	public virtual IEnumerator Restart()
 	{
-		int xRange=(int)(Random.Range(1, 5));
+		int xRange=Random.Range(1, 5);
 		if ((xRange == 1))
 		{
 			Vector3 pos=transform.position;

@@ -12,7 +12,7 @@ public class RotateWheels : MonoBehaviour
 		if (Controller.canPlay)
 		{
 			Vector3 angles=transform.eulerAngles;
-			angles.x=(int)(Random.Range(299, 314));
+			angles.x=Random.Range(299, 314);
 			transform.eulerAngles=angles;
 		}
 	}

@@ -15,7 +15,7 @@ public class Texture_Random : MonoBehaviour
 	
 	public void Start()
 	{
-		texture_number=(int)(Random.Range(0, texture_qty));
-		((Renderer)GetComponent(typeof(Renderer))).material.mainTexture=texture[texture_number];
+		texture_number=Random.Range(0, texture_qty);
+		GetComponent<Renderer>().material.mainTexture=texture[texture_number];
 	}
 }

@@ -11,7 +11,7 @@ public class SkidEmitter : MonoBehaviour
 	
 	public void SkidMark()
 	{
-		GameObject skidPrefab = (GameObject)Instantiate(skidMark);
+		GameObject skidPrefab = Instantiate(skidMark);
 		skidPrefab.transform.position=transform.position;
 		skidPrefab.transform.parent=transform;
 	}

@@ -16,7 +16,7 @@ public class Challenger_Emitter : MonoBehaviour
 	
 	public void Start()
 	{
-		player=(GameObject)GameObject.Find("Player");
+		player=GameObject.Find("Player");
 		StartCoroutine(( Emitter()));
 	}
 	
@@ -30,7 +30,7 @@ public class Challenger_Emitter : MonoBehaviour
 	public virtual IEnumerator Emitter()
 	{
 		yield return new WaitForSeconds(Random.Range(6, 14));
-		GameObject clone = (GameObject)Instantiate(@object[Random.Range(0, objectQTY)]);
+		GameObject clone = Instantiate(@object[Random.Range(0, objectQTY)]);
 		Vector3 clonePos=clone.transform.position;
 		clonePos.x=transform.position.x;
 		clone.transform.position=clonePos;

@@ -31,8 +31,8 @@ public class Challenger_Endless : MonoBehaviour
 	{
 		position=3;
 		transform.name="Challenger";
-		player=(GameObject)GameObject.Find("Player");
-		challengerEmitter=(GameObject)GameObject.Find("Challenger_Emitter");
+		player=GameObject.Find("Player");
+		challengerEmitter=GameObject.Find("Challenger_Emitter");
 		accelerateSpeed=Challenger_Emitter.challenger_speed;
 	}
 	
@@ -74,32 +74,32 @@ public class Challenger_Endless : MonoBehaviour
 		}
 		if ((position == 0))
 		{
-			float  xPos = (float)(Mathf.SmoothDamp(transform.position.x, position_00, ref yVelocity, smoothTime));
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_00, ref yVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 1))
 		{
-			float  xPos = (float)(Mathf.SmoothDamp(transform.position.x, position_01, ref yVelocity, smoothTime));
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_01, ref yVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 2))
 		{
-			float  xPos = (float)(Mathf.SmoothDamp(transform.position.x, position_02, ref yVelocity, smoothTime));
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_02, ref yVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 3))
 		{
-			float  xPos = (float)(Mathf.SmoothDamp(transform.position.x, position_03, ref yVelocity, smoothTime));
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_03, ref yVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 4))
 		{
-			float  xPos = (float)(Mathf.SmoothDamp(transform.position.x, position_04, ref yVelocity, smoothTime));
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_04, ref yVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 5))
 		{
-			float  xPos = (float)(Mathf.SmoothDamp(transform.position.x, position_05, ref yVelocity, smoothTime));
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_05, ref yVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 	}

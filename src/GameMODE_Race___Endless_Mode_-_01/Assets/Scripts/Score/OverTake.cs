@@ -12,7 +12,7 @@ public class OverTake : MonoBehaviour
 	
 	public IEnumerator Start()
 	{
-		player=(GameObject)GameObject.Find("Player");
+		player=GameObject.Find("Player");
 		yield return new WaitForSeconds(0.6f);
 		Object.Destroy(gameObject);
 	}

@@ -12,7 +12,7 @@ public class Score_S : MonoBehaviour
 	
 	public IEnumerator Start()
 	{
-		player=(GameObject)GameObject.Find("Player");
+		player=GameObject.Find("Player");
 		yield return new WaitForSeconds(1);
 		Object.Destroy(gameObject);
 	}
