@@ -8,9 +8,8 @@ public class CenterObject : MonoBehaviour
 
     public void Start()
     {
-        var x = centerPosition;
         var v = transform.position;
-        v.x = x;
+        v.x = centerPosition;
         transform.position = v;
     }
 }

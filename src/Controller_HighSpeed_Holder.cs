@@ -14,16 +14,14 @@ public class Controller_HighSpeed_Holder : MonoBehaviour
         {
             if (transform.position.x < 0.5f)
             {
-                var x = transform.position.x + 4 * Time.deltaTime;
                 var v = transform.position;
-                v.x = x;
+                v.x = transform.position.x + 4 * Time.deltaTime;
                 transform.position = v;
             }
             if (transform.position.x > 0.5f)
             {
-                var x = 0.5f;
                 var v = transform.position;
-                v.x = x;
+                v.x = 0.5f;
                 transform.position = v;
             }
         }
@@ -31,9 +29,8 @@ public class Controller_HighSpeed_Holder : MonoBehaviour
         {
             if (transform.position.x > -0.4f)
             {
-                var x = transform.position.x - 4 * Time.deltaTime;
                 var v = transform.position;
-                v.x = x;
+                v.x = transform.position.x - 4 * Time.deltaTime;
                 transform.position = v;
             }
         }

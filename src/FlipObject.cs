@@ -8,9 +8,8 @@ public class FlipObject : MonoBehaviour
     {
         if (UnityEngine.Random.Range(1, 3) == 1)
         {
-            var x = -1;
             var v = transform.localScale;
-            v.x = x;
+            v.x = -1;
             transform.localScale = v;
         }
     }

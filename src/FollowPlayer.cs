@@ -14,9 +14,8 @@ public class FollowPlayer : MonoBehaviour
 
     public void Update()
     {
-        var z = this.Player.transform.position.z + distanceFromPlayer;
         var v = transform.position;
-        v.z = z;
+        v.z = this.Player.transform.position.z + distanceFromPlayer;
         transform.position = v;
     }
 }

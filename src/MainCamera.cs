@@ -19,32 +19,26 @@ public class MainCamera : MonoBehaviour
     {
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
-            var x = x_Landscape;
             var v = transform.position;
-            v.x = x;
+            v.x = x_Landscape;
             transform.position = v;
-            var x2 = y_Landscape;
             var v2 = transform.position;
-            v2.y = x2;
+            v2.y = y_Landscape;
             transform.position = v2;
-            var x3 = z_Landscape;
             var v3 = transform.position;
-            v3.z = x3;
+            v3.z = z_Landscape;
             transform.position = v3;
         }
         else
         {
-            var x = x_Portrait;
             var v = transform.position;
-            v.x = x;
+            v.x = x_Portrait;
             transform.position = v;
-            var x2 = y_Portrait;
             var v2 = transform.position;
-            v2.y = x2;
+            v2.y = y_Portrait;
             transform.position = v2;
-            var x3 = z_Portrait;
             var v3 = transform.position;
-            v3.z = x3;
+            v3.z = z_Portrait;
             transform.position = v3;
         }
     }

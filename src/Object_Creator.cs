@@ -27,9 +27,8 @@ public class Object_Creator : MonoBehaviour
 
     public void Update()
     {
-        var z = this.Player.transform.position.z + distance;
         var v = transform.position;
-        v.z = z;
+        v.z = this.Player.transform.position.z + distance;
         transform.position = v;
     }
 
@@ -39,13 +38,11 @@ public class Object_Creator : MonoBehaviour
         {
             yield return new WaitForSeconds(UnityEngine.Random.Range(intervalA, intervalB));
             GameObject clone = Instantiate(@object[UnityEngine.Random.Range(0, objectQTY)]);
-            var x = transform.position.x;
             var v = clone.transform.position;
-            v.x = x;
+            v.x = transform.position.x;
             clone.transform.position = v;
-            var z = transform.position.z;
             var v2 = clone.transform.position;
-            v2.z = z;
+            v2.z = transform.position.z;
             clone.transform.position = v2;
         }
     }
@@ -58,30 +55,26 @@ public class Object_Creator : MonoBehaviour
             int positionX = UnityEngine.Random.Range(1, 5);
             if (positionX == 1)
             {
-                var x = position01;
                 var v = transform.position;
-                v.x = x;
+                v.x = position01;
                 transform.position = v;
             }
             if (positionX == 2)
             {
-                var x = position02;
                 var v = transform.position;
-                v.x = x;
+                v.x = position02;
                 transform.position = v;
             }
             if (positionX == 3)
             {
-                var x = position03;
                 var v = transform.position;
-                v.x = x;
+                v.x = position03;
                 transform.position = v;
             }
             if (positionX == 4)
             {
-                var x = position04;
                 var v = transform.position;
-                v.x = x;
+                v.x = position04;
                 transform.position = v;
             }
         }

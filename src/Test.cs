@@ -12,30 +12,26 @@ public class Test : MonoBehaviour
     {
         if (Screen.orientation == ScreenOrientation.LandscapeLeft)
         {
-            var x = 0.66f;
             var v = transform.localScale;
-            v.x = x;
+            v.x = 0.66f;
             transform.localScale = v;
         }
         if (Screen.orientation == ScreenOrientation.LandscapeRight)
         {
-            var x = 0.66f;
             var v = transform.localScale;
-            v.x = x;
+            v.x = 0.66f;
             transform.localScale = v;
         }
         if (Screen.orientation == ScreenOrientation.LandscapeLeft)
         {
-            var x = 0.66f;
             var v = transform.localScale;
-            v.x = x;
+            v.x = 0.66f;
             transform.localScale = v;
         }
         if (Screen.orientation == ScreenOrientation.Portrait)
         {
-            int x = 0;
             var v = transform.localScale;
-            v.x = x;
+            v.x = 0;
             transform.localScale = v;
         }
     }

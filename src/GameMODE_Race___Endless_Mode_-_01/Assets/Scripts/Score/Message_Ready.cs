@@ -13,7 +13,7 @@ public class Message_Ready : MonoBehaviour
 	public IEnumerator Start()
 	{
 		yield return new WaitForSeconds(2);
-		GameObject go = Instantiate(ready_go);
+		Instantiate(ready_go);
 		yield return new WaitForSeconds(2);
 		Controller.canPlay=true;
 		Object.Destroy(gameObject);
