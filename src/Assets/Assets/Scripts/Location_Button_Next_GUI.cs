@@ -36,9 +36,9 @@ public class Location_Button_Next_GUI : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float currentScreenWidth = (Screen.width / native_width);
-		float currentScreenHeight = (Screen.height / native_height);
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(currentScreenWidth, currentScreenHeight, 1));
+		float widthRatio = (Screen.width / native_width);
+		float heightRatio = (Screen.height / native_height);
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(widthRatio, heightRatio, 1));
 		if (buttonActive == true)
 		{
 			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)

@@ -29,9 +29,9 @@ public class Selection_Button_Left_GUI : MonoBehaviour {
 	public void OnGUI () {
 		GUI.depth = depth;
 		GUI.skin= guiSkin;
-		float heightRatio = Screen.width / native_width;
-		float widthRatio = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3(heightRatio,widthRatio,1));
+		float widthRatio = Screen.width / native_width;
+		float heightRatio = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3(widthRatio,heightRatio,1));
 		
 		if(buttonActive){
 		
