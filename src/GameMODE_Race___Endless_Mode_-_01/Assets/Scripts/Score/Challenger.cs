@@ -18,13 +18,13 @@ public class Challenger : MonoBehaviour
 	private float speed;
 	private float accelerateSpeed;
 	private float smoothTime;
-	private float yVelocity;
+	private float xVelocity;
 	
 	public Challenger()
 	{
 		accelerateSpeed=30f;
 		smoothTime=0.1f;
-		yVelocity=20f;
+		xVelocity=20f;
 	}
 	
 	public void Start()
@@ -77,32 +77,32 @@ public class Challenger : MonoBehaviour
 		}
 		if ((position == 0))
 		{
-			float  xPos = Mathf.SmoothDamp(transform.position.x, position_00, ref yVelocity, smoothTime);
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_00, ref xVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 1))
 		{
-			float  xPos = Mathf.SmoothDamp(transform.position.x, position_01, ref yVelocity, smoothTime);
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_01, ref xVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 2))
 		{
-			float  xPos = Mathf.SmoothDamp(transform.position.x, position_02, ref yVelocity, smoothTime);
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_02, ref xVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 3))
 		{
-			float  xPos = Mathf.SmoothDamp(transform.position.x, position_03, ref yVelocity, smoothTime);
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_03, ref xVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 4))
 		{
-			float  xPos = Mathf.SmoothDamp(transform.position.x, position_04, ref yVelocity, smoothTime);
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_04, ref xVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if ((position == 5))
 		{
-			float  xPos = Mathf.SmoothDamp(transform.position.x, position_05, ref yVelocity, smoothTime);
+			float  xPos = Mathf.SmoothDamp(transform.position.x, position_05, ref xVelocity, smoothTime);
 			transform.position=(new Vector3(xPos, transform.position.y, transform.position.z));
 		}
 		if (!(transform.position.z >= (player.transform.position.z - 1)))
