@@ -10,7 +10,7 @@ public class Selection_Player_Holder : MonoBehaviour
     public static int player_01 = 1;
     public float counter;
     private float h;
-    private float horozontalSpeed;
+    private float horizontalSpeed;
     private float v;
     private float verticalSpeed;
     public static float player_01_price = 30000f;
@@ -59,7 +59,7 @@ public class Selection_Player_Holder : MonoBehaviour
 
     public Selection_Player_Holder()
     {
-        this.horozontalSpeed = 2f;
+        this.horizontalSpeed = 2f;
         this.verticalSpeed = 2f;
     }
 
@@ -71,10 +71,10 @@ public class Selection_Player_Holder : MonoBehaviour
     {
         UnityEngine.Object.Destroy(GameObject.Find("Player_Object"));
         yield return new WaitForSeconds(0.1f);
-        GameObject obj2 = UnityEngine.Object.Instantiate(this.player_object[player]);
-        obj2.transform.parent = base.transform.transform;
-        obj2.transform.name = "Player_Object";
-        obj2.GetComponent<Animation>().Play("Player_Selection");
+        GameObject clone = UnityEngine.Object.Instantiate(this.player_object[player]);
+        clone.transform.parent = base.transform;
+        clone.transform.name = "Player_Object";
+        clone.GetComponent<Animation>().Play("Player_Selection");
         PlayerPrefs.SetInt("player", player);
         PlayerPrefs.SetInt("player_02", player_02);
         PlayerPrefs.SetInt("player_03", player_03);

@@ -6,7 +6,7 @@ public class Camera : MonoBehaviour
 public float counter;
 float h;
 float v;
-float horozontalSpeed = 2f;
+float horizontalSpeed = 2f;
 float verticalSpeed = 2f;
 
 public Camera () {
@@ -24,7 +24,7 @@ counter += 10 * Time.deltaTime;
 if (counter <= 1) {
 }
 else {
-h = horozontalSpeed * touch.deltaPosition.x;
+h = horizontalSpeed * touch.deltaPosition.x;
 transform.Rotate (0f, h, 0f, Space.World);
 if (!GetComponent<AudioSource>().isPlaying) GetComponent<AudioSource>().Play ();
 v = verticalSpeed * touch.deltaPosition.y;

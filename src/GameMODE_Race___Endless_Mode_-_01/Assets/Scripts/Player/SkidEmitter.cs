@@ -11,8 +11,8 @@ public class SkidEmitter : MonoBehaviour
 	
 	public void SkidMark()
 	{
-		GameObject skidPrefab = Instantiate(skidMark);
-		skidPrefab.transform.position=transform.position;
-		skidPrefab.transform.parent=transform;
+		GameObject clone = Instantiate(skidMark);
+		clone.transform.position=transform.position;
+		clone.transform.parent=transform;
 	}
 }
