@@ -44,7 +44,7 @@ showingQuestion = false;
 Screen.SetResolution (480, 800, true);
 GetInt ();
 DontDestroyOnLoad (transform.gameObject);
-Screen.sleepTimeout = (-1);
+Screen.sleepTimeout = SleepTimeout.NeverSleep;
 Music ();
 yield return new WaitForSeconds (6);
 Application.LoadLevel ("MainMenu");

@@ -14,6 +14,11 @@ namespace UnityEngine
 
     public enum ScreenOrientation { Portrait, Landscape, LandscapeLeft, LandscapeRight }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public static class Screen
     {
         public static int width = 480, height = 800, sleepTimeout;
